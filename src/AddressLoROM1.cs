@@ -12,10 +12,9 @@ namespace LunarAddr
             else
             {
                 IsValidPcAddress = true;
-                // Offsets above 0x380000 move up by 0x800000, so 0x380000 itself stays in bank
-                // 0x70.
+                // Offsets from 0x380000 on move up by 0x800000, to banks F0-FF.
                 result = ((PcAddress << 1) & 8323072) | ((PcAddress | 32768) & 65535);
-                if (PcAddress > 3670016)
+                if (PcAddress >= 3670016)
                     result += 8388608;
             }
 

@@ -25,6 +25,18 @@ namespace LunarAddr.Tests
                 Assert.Equal(Back, Convert(SnesToPc, Snes));
         }
 
+        // SnesToPc takes 0x8000-0x6FFFFF alone, so the offsets from 0x380000 on do not come back.
+        [Theory]
+        [InlineData(0x37FFFF, 0x6FFFFF, 0x37FFFF)]
+        [InlineData(0x380000, 0xF08000, Invalid)]
+        [InlineData(0x400000, Invalid, Invalid)]
+        [InlineData(Invalid, 0x007FFF, Invalid)]
+        [InlineData(Invalid, 0x708000, Invalid)]
+        public void AddressLoROM1ConvertsBothWays(int Pc, int Snes, int Back)
+        {
+            Check(AddressLoROM1.PcToSnes, AddressLoROM1.SnesToPc, Pc, Snes, Back);
+        }
+
         [Theory]
         [InlineData(0x012345, 0xC12345)]
         [InlineData(0x400000, Invalid)]
