@@ -5,15 +5,15 @@ namespace LunarAddr
         public static int PcToSnes(int PcAddress, out bool IsValidPcAddress)
         {
             int result = 0;
-            // Only offsets from 0x400000 are accepted.
-            if (PcAddress < 4194304)
+            // Only offsets below 0x400000 are accepted.
+            if (PcAddress >= 4194304)
             {
                 IsValidPcAddress = false;
             }
             else
             {
                 IsValidPcAddress = true;
-                // The shift mask drops bit 22, so 0x400000 becomes bank 0, and the add gives
+                // The shift and mask give the bank, so 0x000000 becomes bank 0, and the add gives
                 // 0x808000.
                 result = ((PcAddress << 1 & 8323072) | ((PcAddress | 32768) & 65535)) + 8388608;
             }

@@ -38,6 +38,16 @@ namespace LunarAddr.Tests
         }
 
         [Theory]
+        [InlineData(0x012345, 0x82A345)]
+        [InlineData(0x400000, Invalid)]
+        [InlineData(Invalid, 0x7FFFFF)]
+        [InlineData(Invalid, 0x1000000)]
+        public void AddressLoROM2ConvertsBothWays(int Pc, int Snes)
+        {
+            Check(AddressLoROM2.PcToSnes, AddressLoROM2.SnesToPc, Pc, Snes, Pc);
+        }
+
+        [Theory]
         [InlineData(0x012345, 0xC12345)]
         [InlineData(0x400000, Invalid)]
         [InlineData(Invalid, 0xBFFFFF)]
